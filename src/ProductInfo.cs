@@ -1,0 +1,15 @@
+namespace GetItFromClipboard
+{
+    public class ProductInfo
+    {
+        public static string GetProductSlug()
+        {
+            return "qwikpaste";
+        }
+
+        public static string GetProductName()
+        {
+            return OurMethods.SanitizeFileName("Qwik Paste");
+        }
+    }
+}
