@@ -110,7 +110,7 @@ namespace GetItFromClipboard
                 WebClient client = new WebClient();
                 string result = "";
                 string email = txtPurchaseCode.Text;
-                await Task.Run(() => { result = client.DownloadString("https://app.activation.example/api/SaveEmailForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey) + "&email=" + Uri.EscapeDataString(email)); });
+                await Task.Run(() => { result = client.DownloadString(ProductInfo.GetApiUrl("https://app.activation.example") + "/api/SaveEmailForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey) + "&email=" + Uri.EscapeDataString(email)); });
 
                 dynamic data = JsonConvert.DeserializeObject(result);
                 if (data.state == "success")

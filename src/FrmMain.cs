@@ -136,7 +136,7 @@ namespace GetItFromClipboard
             Task.Run(() =>
             {
                 WebClient wc = new WebClient();
-                string updates = wc.DownloadString("https://app.licensing.example/api/GetAdsForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey));
+                string updates = wc.DownloadString(ProductInfo.GetApiUrl("https://app.licensing.example") + "/api/GetAdsForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey));
                 if (updates != "empty")
                 {
                     dynamic data = JsonConvert.DeserializeObject(updates);
@@ -226,7 +226,7 @@ namespace GetItFromClipboard
                                 {
                                     Invoke(new Action(() =>
                                     {
-                                        new FrmDrapFile(savedFilePath).ShowDialog();
+                                        new FileDragForm(savedFilePath).ShowDialog();
 
                                     }));
                                     return; // Exit the thread after showing the message
@@ -289,7 +289,7 @@ namespace GetItFromClipboard
                                 {
                                     Invoke(new Action(() =>
                                     {
-                                        new FrmDrapFile(savedFilePath).ShowDialog();
+                                        new FileDragForm(savedFilePath).ShowDialog();
 
                                     }));
                                     return; // Exit the thread after showing the message

@@ -17,7 +17,7 @@ namespace GetItFromClipboard
             WebClient wc = new WebClient();
 
             // Download JSON data from the URL
-            string jsonData = wc.DownloadString($"https://app.garvenix.com/api/CheckForUpdates?License={Uri.EscapeDataString(licenseKey)}");
+            string jsonData = wc.DownloadString($"{ProductInfo.GetApiUrl("https://app.garvenix.com")}/api/CheckForUpdates?License={Uri.EscapeDataString(licenseKey)}");
 
             return jsonData;
         }
@@ -43,7 +43,7 @@ namespace GetItFromClipboard
                 WebClient wc = new WebClient();
 
                 // Download JSON data from the URL
-                string jsonData = wc.DownloadString($"https://app.garvenix.com/api/validatelicense?License={Uri.EscapeDataString(licenseKey)}&Product={ProductInfo.GetProductSlug()}&device={Uri.EscapeDataString(GetDevideID.GetUniqueID())}");
+                string jsonData = wc.DownloadString($"{ProductInfo.GetApiUrl("https://app.garvenix.com")}/api/validatelicense?License={Uri.EscapeDataString(licenseKey)}&Product={ProductInfo.GetProductSlug()}&device={Uri.EscapeDataString(GetDevideID.GetUniqueID())}");
 
                 dynamic json = JsonConvert.DeserializeObject(jsonData);
 

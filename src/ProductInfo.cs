@@ -1,3 +1,5 @@
+using System;
+
 namespace GetItFromClipboard
 {
     public class ProductInfo
@@ -10,6 +12,14 @@ namespace GetItFromClipboard
         public static string GetProductName()
         {
             return OurMethods.SanitizeFileName("Qwik Paste");
+        }
+
+        /// <summary>
+        /// The scheme and host of the licensing server: API_URL when it is set, else the given url.
+        /// </summary>
+        public static string GetApiUrl(string url)
+        {
+            return Environment.GetEnvironmentVariable("API_URL") ?? url;
         }
     }
 }
