@@ -121,33 +121,29 @@ namespace GetItFromClipboard.Tests
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.ElapsedMilliseconds < milliseconds, "Timed out waiting for " + what);
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, "Timed out waiting for " + what + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Name + " " + f.Text + " " + f.Controls.Cast<Control>().FirstOrDefault()?.Text)));
                 Thread.Sleep(100);
             }
         }
 
         public static Form OpenForm(Func<Form, bool> match) => Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(match);
 
-        /// <summary>Answers the message box of that title with Enter, as a user would.</summary>
-        public static string Dismiss(string title)
+        /// <summary>Closes the message box of that title once it is shown.</summary>
+        public static void Dismiss(string title)
         {
             Form box = null;
             WaitFor(() => (box = OpenForm(f => f.Text == title && f.Visible)) != null, "the message box " + title);
-            string text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
             box.Invoke(new Action(() => box.Close()));
-            return text;
         }
 
-        public static void Run(string program, string arguments, string input = null)
+        public static Process Run(string program, string arguments, string input = null)
         {
-            var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardInput = input != null });
-            if (input != null)
-            {
-                process.StandardInput.Write(input);
-                process.StandardInput.Close();
-            }
+            var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
+            process.StandardInput.Write(input);
+            process.StandardInput.Close();
             if (program != "xclip")
                 process.WaitForExit();
+            return process;
         }
 
         /// <summary>Holds the keys down one after another with xdotool, then lets them go.</summary>

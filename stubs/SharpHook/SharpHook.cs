@@ -87,7 +87,7 @@ namespace SharpHook.Reactive
 
         public IObservable<KeyboardHookEventArgs> KeyReleased => keyReleased;
 
-        public Task RunAsync() => Task.Run(Poll);
+        public Task RunAsync() => Task.Factory.StartNew(Poll, TaskCreationOptions.LongRunning);
 
         private void Poll()
         {

@@ -1,0 +1,42 @@
+using Newtonsoft.Json;
+using Xunit;
+
+namespace GetItFromClipboard.Tests
+{
+    [Collection("App")]
+    public class LicenseServerTests
+    {
+        readonly StandInServer server;
+
+        public LicenseServerTests(StandInServer server) => this.server = server;
+
+        [Fact]
+        public void RefusedKeyFailsTheCheckAndRemovesTheLicenceFile()
+        {
+            PurchaseCode.SaveChanges(new PurchaseCode { LicenseKey = "ANY-KEY" });
+            var check = Task.Run(() => LicenseActivation.CheckLicense("ANY-KEY"));
+
+            Helpers.Dismiss("Invalid License");
+            Assert.False(check.Result);
+            Assert.False(File.Exists(PurchaseCode.PathLicenseFile()));
+        }
+
+        [Fact]
+        public void AboutShowsTheLicenceAndThePublishedUpdateNotice()
+        {
+            var prcode = new PurchaseCode { LicenseKey = "ANY-KEY", SoftName = "Qwik Paste", LicenseType = "lifetime", userEmail = "user@example.com" };
+            File.Delete(Path.Combine(server.Folder, "update.json"));
+            Assert.Equal("empty", LicenseActivation.CheckForUpdate(prcode.LicenseKey));
+
+            File.WriteAllText(Path.Combine(server.Folder, "update.json"), JsonConvert.SerializeObject(new { Message = "Version 2 is out:\n100% faster & better", URL = "http://127.0.0.1/download" }));
+            FrmUpdates about = Helpers.Show(() => new FrmUpdates(true, prcode, true));
+            Assert.Equal(("Trial", "Lifetime", "user@example.com"), (Helpers.Control<Label>(about, "lbllicensetype").Text, Helpers.Control<Label>(about, "lblexpiry").Text, Helpers.Control<Label>(about, "lblemail").Text));
+
+            Form notice = null;
+            Helpers.WaitFor(() => (notice = Helpers.OpenForm(f => f is FrmShowUpdate)) != null, "FrmShowUpdate");
+            Assert.Equal("Version 2 is out:\r\n100% faster & better", Helpers.Control<TextBox>(notice, "txtmessage").Text);
+            notice.Invoke(new Action(() => notice.Close()));
+            about.Invoke(new Action(() => about.Close()));
+        }
+    }
+}
