@@ -11,17 +11,10 @@ namespace GetItFromClipboard.Tests
 
         public void Dispose() => web.Dispose();
 
-        /// <summary>The state a licensed user has: a licence file, and lcs.bin beside the program with a next check in the future.</summary>
-        static void WriteLicensedState()
-        {
-            PurchaseCode.SaveChanges(new PurchaseCode { LicenseKey = "TEST-KEY", SoftName = "Qwik Paste", LicenseType = "lifetime", userEmail = "user@example.com", Website = "example.com" });
-            File.WriteAllText(Application.StartupPath + "\\lcs.bin", AesOperation.EncryptString("{\"nextcheck\":\"" + DateTime.Now.AddDays(1).Ticks + "\",\"cycle\":\"1day\"}"));
-        }
-
         [Fact]
         public void ShortcutDownloadsACopiedFileUrlIntoTheFolderAndRefusesPlainText()
         {
-            WriteLicensedState();
+            Helpers.WriteLicensedState();
             File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Qwik Paste/Settings.json");
             FrmMain main = Helpers.Show(() => new FrmMain());
             Helpers.WaitFor(() => main.Enabled, "the licence check");

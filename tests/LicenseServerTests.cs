@@ -38,5 +38,25 @@ namespace GetItFromClipboard.Tests
             notice.Invoke(new Action(() => notice.Close()));
             about.Invoke(new Action(() => about.Close()));
         }
+    
+        [Fact]
+        public void MainWindowShowsTheAdThatTheServerGives()
+        {
+            Helpers.WriteLicensedState();
+            File.WriteAllText(Path.Combine(server.Folder, "ad.json"), JsonConvert.SerializeObject(new { imageurl = "http://127.0.0.1:1/ad.png", adurl = "http://127.0.0.1:1/", camid = "c1" }));
+            try
+            {
+                FrmMain main = Helpers.Show(() => new FrmMain());
+                Form ad = null;
+                Helpers.WaitFor(() => (ad = Helpers.OpenForm(f => f is FrmShowAd)) != null, "FrmShowAd");
+                Assert.Equal("http://127.0.0.1:1/ad.png", Helpers.Control<PictureBox>(ad, "picad").ImageLocation);
+                ad.Invoke(new Action(() => ad.Close()));
+                main.Invoke(new Action(() => main.Hide()));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(server.Folder, "ad.json"));
+            }
+        }
     }
 }

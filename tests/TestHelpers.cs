@@ -19,7 +19,7 @@ namespace GetItFromClipboard.Tests
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
             int port = Helpers.FreePort();
-            server = Process.Start(new ProcessStartInfo("mono", $"LicenseServer.exe {port} {Folder}") { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
+            server = Process.Start(new ProcessStartInfo("mono", $"LicenseServer.exe {port} {Folder}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
             server.StandardOutput.ReadLine();
             Environment.SetEnvironmentVariable("API_URL", $"http://127.0.0.1:{port}");
         }
@@ -134,6 +134,13 @@ namespace GetItFromClipboard.Tests
             Form box = null;
             WaitFor(() => (box = OpenForm(f => f.Text == title && f.Visible)) != null, "the message box " + title);
             box.Invoke(new Action(() => box.Close()));
+        }
+
+        /// <summary>The state a licensed user has: a licence file, and lcs.bin beside the program with a next check in the future.</summary>
+        public static void WriteLicensedState()
+        {
+            PurchaseCode.SaveChanges(new PurchaseCode { LicenseKey = "TEST-KEY", SoftName = "Qwik Paste", LicenseType = "lifetime", userEmail = "user@example.com", Website = "example.com" });
+            File.WriteAllText(Application.StartupPath + "\\lcs.bin", AesOperation.EncryptString("{\"nextcheck\":\"" + DateTime.Now.AddDays(1).Ticks + "\",\"cycle\":\"1day\"}"));
         }
 
         public static Process Run(string program, string arguments, string input = null)
