@@ -223,6 +223,7 @@ namespace GetItFromClipboard
             resetTimer.Tick += (s, e) => 
             {
                 resetTimer.Stop();
+                resetTimer.Dispose();
                 ResetUI();
             };
             resetTimer.Start();

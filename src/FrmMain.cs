@@ -112,7 +112,7 @@ namespace GetItFromClipboard
                         string message = Uri.UnescapeDataString((string)data.Message);
                         message = message.Replace("\n", "\r\n");
                         string url = (string)data.URL;
-                        new FrmShowUpdate(message, url).ShowDialog();
+                        Invoke(new Action(() => new FrmShowUpdate(message, url).ShowDialog()));
                     }
                 }
                 });
@@ -180,6 +180,8 @@ namespace GetItFromClipboard
                     // Start a new hidden STA thread just for clipboard operations
                     staThread = new Thread(async () =>
                     {
+                        // This press's own copy: the desktop fallback below must not stick to later presses
+                        string pathSelected = this.pathSelected;
 
                         try
                         {
@@ -204,7 +206,7 @@ namespace GetItFromClipboard
                                         Directory.CreateDirectory(pathSelected);
                                 }
                                 // Generate a unique filename
-                                string fileName = $"clipboard_image_{DateTime.Now:yyyyMMdd_HHmmss}.png";
+                                string fileName = $"clipboard_image_{DateTime.Now:yyyyMMdd_HHmmss_fff}.png";
                                 string savedFilePath = Path.Combine(pathSelected, fileName);
 
                                 // Save the image as PNG (completely independent)
@@ -279,7 +281,7 @@ namespace GetItFromClipboard
                                     if (!Directory.Exists(pathSelected))
                                         Directory.CreateDirectory(pathSelected);
                                 }
-                                string fileName = $"clipboard_image_{DateTime.Now:yyyyMMdd_HHmmss}{Path.GetExtension(files[0])}";
+                                string fileName = $"clipboard_image_{DateTime.Now:yyyyMMdd_HHmmss_fff}{Path.GetExtension(files[0])}";
                                 string savedFilePath = Path.Combine(pathSelected, fileName);
 
                                 File.Copy(files[0], savedFilePath, true);
@@ -310,7 +312,10 @@ namespace GetItFromClipboard
                                 string url = iData.GetData(DataFormats.Text).ToString();
                                 if (IsStringAValidUrl(url) && FileDownloader.IsDownloadableFile(url).Result == true)
                                 {
-                                    string ObjectPath = url.Split('/').Last();
+                                    // The name is the path's last part, without query or trailing slash; a bare host gives its name
+                                    Uri uri = new Uri(url);
+                                    string ObjectPath = Path.GetFileName(uri.AbsolutePath.TrimEnd('/'));
+                                    if (ObjectPath == "") ObjectPath = uri.Host;
                                     //check if the file is not existing then download it
                                     bool SaveDirectlyToDesktop = false;
                                     if (pathSelected == "" || pathSelected == null)
@@ -377,6 +382,7 @@ namespace GetItFromClipboard
                 {
                     pressedKeys.Clear();
                 }
+                pressedKeys.Remove(s.RawEvent.Keyboard.KeyCode);
             });
 
             hook.RunAsync();

@@ -36,7 +36,7 @@ namespace GetItFromClipboard
 
             // Set up drag behavior
             dragHandle.MouseDown += (sender, e) => {
-                // Only recolours the button; the drag itself starts in MouseMove, and nothing here
+                // Only recolours the button; the drag itself starts in MouseMove, and MouseUp
                 // restores the colour if the button is released without moving.
                 if (e.Button == MouseButtons.Left && File.Exists(filePath))
                 {
@@ -44,6 +44,7 @@ namespace GetItFromClipboard
                     ((Button)sender).BackColor = Color.Yellow;
                 }
             };
+            dragHandle.MouseUp += (sender, e) => ((Button)sender).BackColor = Color.LightBlue;
 
             // Fires on every move while the left button is held, so any movement over the button
             // starts a drag at once, with no distance threshold.

@@ -28,11 +28,17 @@ namespace GetItFromClipboard.Tests
             System.Diagnostics.Process clipboard = null;
             try
             {
-                clipboard = Helpers.Run("xclip", "-quiet -selection clipboard", web.Url + "song.mp3");
-                Thread.Sleep(500);
-                Helpers.PressKeys("ctrl", "shift", "f");
-                Helpers.Dismiss("Info");
-                Assert.Equal(LocalWebServer.FileBytes, File.ReadAllBytes(Path.Combine(folder, "song.mp3")));
+                // The file is named after the URL's path, without its query string
+                foreach (string copied in new[] { "song.mp3", "song.mp3?v=2" })
+                {
+                    File.Delete(Path.Combine(folder, "song.mp3"));
+                    clipboard?.Kill();
+                    clipboard = Helpers.Run("xclip", "-quiet -selection clipboard", web.Url + copied);
+                    Thread.Sleep(500);
+                    Helpers.PressKeys("ctrl", "shift", "f");
+                    Helpers.Dismiss("Info");
+                    Assert.Equal(LocalWebServer.FileBytes, File.ReadAllBytes(Path.Combine(folder, "song.mp3")));
+                }
 
                 main.Invoke(new Action(() => Helpers.Control<CheckBox>(main, "chkDownloadFromURL").Checked = false));
                 clipboard.Kill();
