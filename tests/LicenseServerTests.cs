@@ -33,8 +33,8 @@ namespace GetItFromClipboard.Tests
             Assert.Equal(("Trial", "Lifetime", "user@example.com"), (Helpers.Control<Label>(about, "lbllicensetype").Text, Helpers.Control<Label>(about, "lblexpiry").Text, Helpers.Control<Label>(about, "lblemail").Text));
 
             Form notice = null;
-            Helpers.WaitFor(() => (notice = Helpers.OpenForm(f => f is FrmShowUpdate)) != null, "FrmShowUpdate");
-            Assert.Equal("Version 2 is out:\r\n100% faster & better", Helpers.Control<TextBox>(notice, "txtmessage").Text);
+            Helpers.WaitFor(() => (notice = Helpers.OpenForm(f => f is FrmShowUpdate && f.Visible)) != null, "FrmShowUpdate");
+            Assert.Equal("Version 2 is out:\r\n100% faster & better", notice.Invoke(new Func<string>(() => Helpers.Control<TextBox>(notice, "txtmessage").Text)));
             notice.Invoke(new Action(() => notice.Close()));
             about.Invoke(new Action(() => about.Close()));
         }
