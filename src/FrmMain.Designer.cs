@@ -23,11 +23,11 @@ namespace GetItFromClipboard
             btnchoose = new Button();
             label2 = new Label();
             notifyIcon1 = new NotifyIcon(components);
-            button1 = new Button();
+            btnsetup = new Button();
             lblshortcut = new Label();
             chkDownloadFromURL = new CheckBox();
             lblprogramname = new Label();
-            button2 = new Button();
+            btnabout = new Button();
             label3 = new Label();
             SuspendLayout();
             // 
@@ -98,21 +98,21 @@ namespace GetItFromClipboard
             notifyIcon1.Visible = true;
             notifyIcon1.MouseDoubleClick += notifyIcon1_MouseDoubleClick;
             // 
-            // button1
+            // btnsetup
             // 
-            button1.BackColor = Color.FromArgb(5, 118, 250);
-            button1.Cursor = Cursors.Hand;
-            button1.FlatAppearance.BorderSize = 0;
-            button1.FlatStyle = FlatStyle.Flat;
-            button1.Font = new Font("Segoe UI Semibold", 12F, FontStyle.Bold);
-            button1.Location = new Point(480, 242);
-            button1.Margin = new Padding(4);
-            button1.Name = "button1";
-            button1.Size = new Size(96, 32);
-            button1.TabIndex = 9;
-            button1.Text = "Setup";
-            button1.UseVisualStyleBackColor = false;
-            button1.Click += button1_Click;
+            btnsetup.BackColor = Color.FromArgb(5, 118, 250);
+            btnsetup.Cursor = Cursors.Hand;
+            btnsetup.FlatAppearance.BorderSize = 0;
+            btnsetup.FlatStyle = FlatStyle.Flat;
+            btnsetup.Font = new Font("Segoe UI Semibold", 12F, FontStyle.Bold);
+            btnsetup.Location = new Point(480, 242);
+            btnsetup.Margin = new Padding(4);
+            btnsetup.Name = "btnsetup";
+            btnsetup.Size = new Size(96, 32);
+            btnsetup.TabIndex = 9;
+            btnsetup.Text = "Setup";
+            btnsetup.UseVisualStyleBackColor = false;
+            btnsetup.Click += btnsetup_Click;
             // 
             // lblshortcut
             // 
@@ -150,21 +150,21 @@ namespace GetItFromClipboard
             lblprogramname.Text = "Qwik Paste";
             lblprogramname.TextAlign = ContentAlignment.TopCenter;
             // 
-            // button2
+            // btnabout
             // 
-            button2.BackColor = Color.FromArgb(181, 72, 198);
-            button2.Cursor = Cursors.Hand;
-            button2.FlatAppearance.BorderSize = 0;
-            button2.FlatStyle = FlatStyle.Flat;
-            button2.Font = new Font("Segoe UI Semibold", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button2.ForeColor = Color.White;
-            button2.Location = new Point(244, 86);
-            button2.Name = "button2";
-            button2.Size = new Size(101, 29);
-            button2.TabIndex = 13;
-            button2.Text = "About";
-            button2.UseVisualStyleBackColor = false;
-            button2.Click += button2_Click;
+            btnabout.BackColor = Color.FromArgb(181, 72, 198);
+            btnabout.Cursor = Cursors.Hand;
+            btnabout.FlatAppearance.BorderSize = 0;
+            btnabout.FlatStyle = FlatStyle.Flat;
+            btnabout.Font = new Font("Segoe UI Semibold", 11.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            btnabout.ForeColor = Color.White;
+            btnabout.Location = new Point(244, 86);
+            btnabout.Name = "btnabout";
+            btnabout.Size = new Size(101, 29);
+            btnabout.TabIndex = 13;
+            btnabout.Text = "About";
+            btnabout.UseVisualStyleBackColor = false;
+            btnabout.Click += btnabout_Click;
             // 
             // label3
             // 
@@ -182,11 +182,11 @@ namespace GetItFromClipboard
             BackColor = Color.FromArgb(39, 50, 61);
             ClientSize = new Size(592, 427);
             Controls.Add(label3);
-            Controls.Add(button2);
+            Controls.Add(btnabout);
             Controls.Add(lblprogramname);
             Controls.Add(chkDownloadFromURL);
             Controls.Add(lblshortcut);
-            Controls.Add(button1);
+            Controls.Add(btnsetup);
             Controls.Add(label2);
             Controls.Add(btnchoose);
             Controls.Add(txtFolder);
@@ -214,11 +214,11 @@ namespace GetItFromClipboard
         private Button btnchoose;
         private Label label2;
         private NotifyIcon notifyIcon1;
-        private Button button1;
+        private Button btnsetup;
         private Label lblshortcut;
         private CheckBox chkDownloadFromURL;
         private Label lblprogramname;
-        private Button button2;
+        private Button btnabout;
         private Label label3;
     }
 }

@@ -419,7 +419,7 @@ namespace GetItFromClipboard
             this.Activate();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnsetup_Click(object sender, EventArgs e)
         {
             new FrmSetupShortcut().ShowDialog();
             ShowShortcut();
@@ -442,7 +442,7 @@ namespace GetItFromClipboard
             downloadFiles = chkDownloadFromURL.Checked;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnabout_Click(object sender, EventArgs e)
         {
             new FrmUpdates(IsTrial, prcode, false).ShowDialog();
         }
