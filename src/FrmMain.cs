@@ -136,10 +136,10 @@ namespace GetItFromClipboard
             Task.Run(() =>
             {
                 WebClient wc = new WebClient();
-                string updates = wc.DownloadString(ProductInfo.GetApiUrl("https://app.licensing.example") + "/api/GetAdsForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey));
-                if (updates != "empty")
+                string ad = wc.DownloadString(ProductInfo.GetApiUrl("https://app.licensing.example") + "/api/GetAdsForLicense?License=" + Uri.EscapeDataString(prcode.LicenseKey));
+                if (ad != "empty")
                 {
-                    dynamic data = JsonConvert.DeserializeObject(updates);
+                    dynamic data = JsonConvert.DeserializeObject(ad);
                     string imageurl = data.imageurl;
                     string adurl = data.adurl;
                     string camid = data.camid;
