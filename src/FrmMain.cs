@@ -149,7 +149,7 @@ namespace GetItFromClipboard
         }
         public static bool IsStringAValidUrl(string urlString)
         {
-            if (Uri.TryCreate(urlString, UriKind.Absolute, out Uri? uriResult))
+            if (Uri.TryCreate(urlString, UriKind.Absolute, out Uri uriResult))
             {
                 return uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps;
             }
@@ -178,7 +178,7 @@ namespace GetItFromClipboard
                 if (pressedKeys.Contains(keycode1) && pressedKeys.Contains(keycode2) && pressedKeys.Contains(keycode3))
                 {
                     // Start a new hidden STA thread just for clipboard operations
-                    staThread = new Thread(async () =>
+                    staThread = new Thread(() =>
                     {
                         // This press's own copy: the desktop fallback below must not stick to later presses
                         string pathSelected = this.pathSelected;
