@@ -139,7 +139,7 @@ namespace GetItFromClipboard
                 
                 // Visual feedback
                 dragIcon.BackColor = Color.CornflowerBlue;
-                dragLabel.Text = $"Now drag to target application...";
+                dragLabel.Text = "Now drag to target application...";
             }
         }
 

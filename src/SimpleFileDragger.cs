@@ -63,7 +63,7 @@ namespace GetItFromClipboard
                     dataObj.SetFileDropList(strColl);
                     
                     // Start the drag - Windows handles the rest
-                    DragDropEffects result = ((Button)sender).DoDragDrop(dataObj, DragDropEffects.Copy);
+                    ((Button)sender).DoDragDrop(dataObj, DragDropEffects.Copy);
                     
                     // Reset button color
                     ((Button)sender).BackColor = Color.LightBlue;
